@@ -1,7 +1,162 @@
 // Stand-in for the Java library com.cysaza.rlottie behind the binding's handles, as plain C#
 // classes under their Java names. The native renderer is not rebuilt: no pixels are drawn.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Text;
+using System.Text.Json;
+
 namespace com.cysaza.rlottie
 {
+    internal static class AXrLottie
+    {
+        static bool networkCacheEnabled = true;
+        static int networkTimeOut = 10000;
+        static float screenRefreshRate = 60;
+        static int modelCacheSize;
+        // Parsed animations by source (file path, or name for JSON text), least recently used first.
+        static readonly List<(string? Source, Model Model)> models = new();
+        internal static android.content.Context? context;
+
+        public static void init(android.content.Context context)
+        {
+            AXrLottie.context = context;
+            loadScreenRefreshRate(context);
+        }
+
+        public static void loadScreenRefreshRate(android.content.Context context) => screenRefreshRate = context.refreshRate;
+        public static bool isNetworkCacheEnabled() => networkCacheEnabled;
+        public static void setNetworkCacheEnabled(bool enabled) => networkCacheEnabled = enabled;
+        public static int getNetworkTimeOut() => networkTimeOut;
+        public static void setNetworkTimeOut(int timeOut) => networkTimeOut = timeOut;
+        public static float getScreenRefreshRate() => screenRefreshRate;
+        public static void setScreenRefreshRate(float rate) => screenRefreshRate = rate;
+
+        public static void configureModelCacheSize(int cacheSize)
+        {
+            lock (models)
+            {
+                modelCacheSize = cacheSize;
+                models.RemoveRange(0, Math.Max(0, models.Count - Math.Max(0, cacheSize)));
+            }
+        }
+
+        public static AXrLottieDrawable? createFromAssets(android.content.Context context, string fileName, string? name, int width, int height) =>
+            fromFile(context.assetPath(fileName), name, width, height, "");
+        public static AXrLottieDrawable? createFromAssets(android.content.Context context, string fileName, string? name, int width, int height, bool startDecode) =>
+            fromFile(context.assetPath(fileName), name, width, height, flag("startDecode", startDecode));
+        public static AXrLottieDrawable? createFromAssets(android.content.Context context, string fileName, string? name, int width, int height, bool cache, bool limitFps) =>
+            fromFile(context.assetPath(fileName), name, width, height, flag("cache", cache) + flag("limitFps", limitFps));
+        public static AXrLottieDrawable? createFromFile(java.io.File file, int width, int height, bool precache, bool limitFps) =>
+            createFromPath(file.ToString(), width, height, precache, limitFps);
+        public static AXrLottieDrawable? createFromPath(string path, int width, int height, bool precache, bool limitFps) =>
+            fromFile(path, path, width, height, flag("precache", precache) + flag("limitFps", limitFps));
+        public static AXrLottieDrawable? createFromRes(android.content.Context context, int res, string? name, int width, int height) =>
+            fromFile(context.rawResourcePath(res), name, width, height, "");
+        public static AXrLottieDrawable? createFromRes(android.content.Context context, int res, string? name, int width, int height, bool startDecode) =>
+            fromFile(context.rawResourcePath(res), name, width, height, flag("startDecode", startDecode));
+        public static AXrLottieDrawable? createFromRes(android.content.Context context, int res, string? name, int width, int height, bool cache, bool limitFps) =>
+            fromFile(context.rawResourcePath(res), name, width, height, flag("cache", cache) + flag("limitFps", limitFps));
+        public static AXrLottieDrawable? createFromInputStream(java.io.InputStream inputStream, string? name, int width, int height) =>
+            load(name, () => Encoding.UTF8.GetString(inputStream.readAllBytes()), name, width, height, "");
+        public static AXrLottieDrawable? createFromInputStream(java.io.InputStream inputStream, string? name, int width, int height, bool startDecode) =>
+            load(name, () => Encoding.UTF8.GetString(inputStream.readAllBytes()), name, width, height, flag("startDecode", startDecode));
+        public static AXrLottieDrawable? createFromInputStream(java.io.InputStream inputStream, string? name, int width, int height, bool cache, bool limitFps) =>
+            load(name, () => Encoding.UTF8.GetString(inputStream.readAllBytes()), name, width, height, flag("cache", cache) + flag("limitFps", limitFps));
+        public static AXrLottieDrawable? createFromJson(string json, string? name, int width, int height) =>
+            load(name, () => json, name, width, height, "");
+        public static AXrLottieDrawable? createFromJson(string json, string? name, int width, int height, bool cache, bool limitFps) =>
+            load(name, () => json, name, width, height, flag("cache", cache) + flag("limitFps", limitFps));
+
+        static string flag(string name, bool value) => ", " + name + "=" + (value ? "true" : "false");
+
+        static AXrLottieDrawable? fromFile(string path, string? name, int width, int height, string flags) =>
+            load(path, () => System.IO.File.ReadAllText(path), name, width, height, flags);
+
+        // A kept parse of the same source is reused; else the source is read and parsed.
+        static AXrLottieDrawable? load(string? source, Func<string> read, string? name, int width, int height, string flags)
+        {
+            lock (models)
+            {
+                int kept = models.FindIndex(m => m.Source == source);
+                Model? model = kept < 0 ? null : models[kept].Model;
+                if (kept >= 0)
+                    models.RemoveAt(kept);
+                else
+                    try { model = Model.parse(read()); } catch (IOException) { }
+                if (model == null)
+                    return null;
+                models.Add((source, model));
+                models.RemoveRange(0, Math.Max(0, models.Count - Math.Max(0, modelCacheSize)));
+                return new AXrLottieDrawable(name, width, height, flags, model);
+            }
+        }
+    }
+
+    // What the drawable needs of a parsed animation: frame rate, first and last frame, size.
+    internal sealed record Model(double fr, double ip, double op, int w, int h)
+    {
+        internal static Model? parse(string json)
+        {
+            try
+            {
+                using var document = JsonDocument.Parse(json);
+                var root = document.RootElement;
+                return new Model(root.GetProperty("fr").GetDouble(), root.GetProperty("ip").GetDouble(), root.GetProperty("op").GetDouble(),
+                    root.GetProperty("w").GetInt32(), root.GetProperty("h").GetInt32());
+            }
+            catch (Exception e) when (e is JsonException or KeyNotFoundException or InvalidOperationException or FormatException)
+            {
+                return null;
+            }
+        }
+    }
+
+    internal class AXrLottieDrawable
+    {
+        readonly string? name;
+        readonly int width, height;
+        readonly string flags;
+        readonly Model model;
+
+        public AXrLottieDrawable(string? name, int width, int height, string flags, Model model)
+        {
+            this.name = name;
+            this.width = width;
+            this.height = height;
+            this.flags = flags;
+            this.model = model;
+        }
+
+        public override string ToString() => string.Create(CultureInfo.InvariantCulture,
+            $"AXrLottieDrawable{{name={name}, width={width}, height={height}{flags}, fr={model.fr}, ip={model.ip}, op={model.op}, w={model.w}, h={model.h}}}");
+    }
+
+    internal class AXrLottieProperty
+    {
+        readonly string kind, values;
+
+        AXrLottieProperty(string kind, FormattableString values)
+        {
+            this.kind = kind;
+            this.values = values.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public static AXrLottieProperty fillColorProperty(int color) => new("FillColor", $"#{color:X8}");
+        public static AXrLottieProperty fillOpacity(float value) => new("FillOpacity", $"{value}");
+        public static AXrLottieProperty strokeColorProperty(int color) => new("StrokeColor", $"#{color:X8}");
+        public static AXrLottieProperty strokeOpacity(float value) => new("StrokeOpacity", $"{value}");
+        public static AXrLottieProperty strokeWidth(float value) => new("StrokeWidth", $"{value}");
+        public static AXrLottieProperty transformAnchor(float x, float y) => new("TrAnchor", $"{x}, {y}");
+        public static AXrLottieProperty transformOpacity(float value) => new("TrOpacity", $"{value}");
+        public static AXrLottieProperty transformPosition(float x, float y) => new("TrPosition", $"{x}, {y}");
+        public static AXrLottieProperty transformRotation(float value) => new("TrRotation", $"{value}");
+        public static AXrLottieProperty transformScale(float w, float h) => new("TrScale", $"{w}, {h}");
+
+        public override string ToString() => $"AXrLottieProperty{{{kind}: {values}}}";
+    }
+
     internal class AXrLottieMarker
     {
         readonly string? marker;
