@@ -4,8 +4,13 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Net.Http;
 using System.Text;
 using System.Text.Json;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Threading.Tasks;
+using com.cysaza.rlottie.network;
 
 namespace com.cysaza.rlottie
 {
@@ -68,6 +73,34 @@ namespace com.cysaza.rlottie
             load(name, () => json, name, width, height, "");
         public static AXrLottieDrawable? createFromJson(string json, string? name, int width, int height, bool cache, bool limitFps) =>
             load(name, () => json, name, width, height, flag("cache", cache) + flag("limitFps", limitFps));
+
+        public static AXrLottieDrawable? createFromURL(string url, int width, int height, bool precache, bool limitFps) =>
+            createFromURL(url, null, width, height, precache, limitFps);
+
+        // A null fetcher means the built-in download, with the network time-out; with the network
+        // cache on, a cached copy is used, and a download goes through the cache's temp file.
+        public static AXrLottieDrawable? createFromURL(string url, AXrLottieNetworkFetcher? fetcher, int width, int height, bool precache, bool limitFps)
+        {
+            var flags = flag("precache", precache) + flag("limitFps", limitFps);
+            var cacheName = "lottie_cache_" + Regex.Replace(url, @"\W+", "_");
+            var json = new FileExtension(".json");
+            if (networkCacheEnabled && NetworkCache.fetch(context!, url, cacheName, new[] { json })?.second is java.io.File cached)
+                return fromFile(cached.getAbsolutePath(), url, width, height, flags);
+            byte[] data;
+            try
+            {
+                using var client = new HttpClient { Timeout = networkTimeOut > 0 ? TimeSpan.FromMilliseconds(networkTimeOut) : Timeout.InfiniteTimeSpan };
+                data = client.GetByteArrayAsync(url).GetAwaiter().GetResult();
+            }
+            catch (Exception e) when (e is HttpRequestException or TaskCanceledException or InvalidOperationException or UriFormatException)
+            {
+                return null;
+            }
+            if (!networkCacheEnabled)
+                return load(url, () => Encoding.UTF8.GetString(data), url, width, height, flags);
+            NetworkCache.writeTempCacheFile(context!, url, cacheName, new java.io.InputStream(new MemoryStream(data)), json);
+            return fromFile(NetworkCache.renameTempFile(context!, url, cacheName, json).getAbsolutePath(), url, width, height, flags);
+        }
 
         static string flag(string name, bool value) => ", " + name + "=" + (value ? "true" : "false");
 
@@ -185,5 +218,45 @@ namespace com.cysaza.rlottie.network
         public FileExtension(string? extension) => this.extension = extension;
 
         public override string? ToString() => extension;
+    }
+
+    // Built into the library's callers; the binding declares nothing of it.
+    internal abstract class AXrLottieNetworkFetcher
+    {
+    }
+
+    // Cache files live in the context's cache folder, named by filenameForUrl.
+    internal class NetworkCache
+    {
+        public static string filenameForUrl(string url, string cacheName, FileExtension extension, bool isTemp) =>
+            cacheName + (isTemp ? ".temp" : "") + extension;
+
+        public static java.io.File getCachedFile(android.content.Context context, string fileName) => new(context.getCacheDir(), fileName);
+
+        public static java.io.File? getCachedFile(android.content.Context context, string url, string cacheName, FileExtension[] extensions) =>
+            (java.io.File?)fetch(context, url, cacheName, extensions)?.second;
+
+        // The extension and final file of the first extension whose file exists, else null.
+        public static androidx.core.util.Pair? fetch(android.content.Context context, string url, string cacheName, FileExtension[] extensions)
+        {
+            foreach (var extension in extensions)
+                if (getCachedFile(context, filenameForUrl(url, cacheName, extension, false)) is var file && file.exists())
+                    return new androidx.core.util.Pair(extension, file);
+            return null;
+        }
+
+        public static java.io.File writeTempCacheFile(android.content.Context context, string url, string cacheName, java.io.InputStream stream, FileExtension extension)
+        {
+            var file = getCachedFile(context, filenameForUrl(url, cacheName, extension, true));
+            File.WriteAllBytes(file.getAbsolutePath(), stream.readAllBytes());
+            return file;
+        }
+
+        public static java.io.File renameTempFile(android.content.Context context, string url, string cacheName, FileExtension extension)
+        {
+            var final = getCachedFile(context, filenameForUrl(url, cacheName, extension, false));
+            File.Move(getCachedFile(context, filenameForUrl(url, cacheName, extension, true)).getAbsolutePath(), final.getAbsolutePath(), true);
+            return final;
+        }
     }
 }
