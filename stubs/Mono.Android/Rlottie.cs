@@ -220,7 +220,7 @@ namespace com.cysaza.rlottie.network
         public override string? ToString() => extension;
     }
 
-    // Built into the library's callers; the binding declares nothing of it.
+    // Abstract in the library; the binding binds none of its members, so only null reaches createFromURL.
     internal abstract class AXrLottieNetworkFetcher
     {
     }

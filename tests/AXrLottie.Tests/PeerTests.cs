@@ -1,3 +1,4 @@
+using Com.Airbnb.Lottie;
 using Com.Cysaza.Rlottie;
 using Com.Cysaza.Rlottie.Network;
 using Xunit;
@@ -23,5 +24,13 @@ public class PeerTests
     public void FileExtensionIsItsText()
     {
         Assert.Equal(".json", new FileExtension(".json").ToString());
+    }
+
+    [Fact]
+    public void LottieEventArgsCarriesItsObject()
+    {
+        var marker = new AXrLottieMarker("outro", 1, 2);
+
+        Assert.Same(marker, new LottieEventArgs(marker).P0);
     }
 }
