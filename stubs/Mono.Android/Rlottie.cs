@@ -43,9 +43,11 @@ namespace com.cysaza.rlottie
             lock (models)
             {
                 modelCacheSize = cacheSize;
-                models.RemoveRange(0, Math.Max(0, models.Count - Math.Max(0, cacheSize)));
+                trimModels();
             }
         }
+
+        static void trimModels() => models.RemoveRange(0, Math.Max(0, models.Count - Math.Max(0, modelCacheSize)));
 
         public static AXrLottieDrawable? createFromAssets(android.content.Context context, string fileName, string? name, int width, int height) =>
             fromFile(context.assetPath(fileName), name, width, height, "");
@@ -121,7 +123,7 @@ namespace com.cysaza.rlottie
                 if (model == null)
                     return null;
                 models.Add((source, model));
-                models.RemoveRange(0, Math.Max(0, models.Count - Math.Max(0, modelCacheSize)));
+                trimModels();
                 return new AXrLottieDrawable(name, width, height, flags, model);
             }
         }
