@@ -5,9 +5,9 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Net.Http;
+using System.Security.Cryptography;
 using System.Text;
 using System.Text.Json;
-using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 using com.cysaza.rlottie.network;
@@ -80,11 +80,12 @@ namespace com.cysaza.rlottie
             createFromURL(url, null, width, height, precache, limitFps);
 
         // A null fetcher means the built-in download, with the network time-out; with the network
-        // cache on, a cached copy is used, and a download goes through the cache's temp file.
+        // cache on, a cached copy is used, and a download goes through the cache's temp file and is
+        // kept only if it opens.
         public static AXrLottieDrawable? createFromURL(string url, AXrLottieNetworkFetcher? fetcher, int width, int height, bool precache, bool limitFps)
         {
             var flags = flag("precache", precache) + flag("limitFps", limitFps);
-            var cacheName = "lottie_cache_" + Regex.Replace(url, @"\W+", "_");
+            var cacheName = "lottie_cache_" + Convert.ToHexString(SHA256.HashData(Encoding.UTF8.GetBytes(url)));
             var json = new FileExtension(".json");
             if (networkCacheEnabled && NetworkCache.fetch(context!, url, cacheName, new[] { json })?.second is java.io.File cached)
                 return fromFile(cached.getAbsolutePath(), url, width, height, flags);
@@ -101,7 +102,11 @@ namespace com.cysaza.rlottie
             if (!networkCacheEnabled)
                 return load(url, () => Encoding.UTF8.GetString(data), url, width, height, flags);
             NetworkCache.writeTempCacheFile(context!, url, cacheName, new java.io.InputStream(new MemoryStream(data)), json);
-            return fromFile(NetworkCache.renameTempFile(context!, url, cacheName, json).getAbsolutePath(), url, width, height, flags);
+            var file = NetworkCache.renameTempFile(context!, url, cacheName, json).getAbsolutePath();
+            var drawable = fromFile(file, url, width, height, flags);
+            if (drawable == null)
+                File.Delete(file);
+            return drawable;
         }
 
         static string flag(string name, bool value) => ", " + name + "=" + (value ? "true" : "false");
@@ -109,12 +114,12 @@ namespace com.cysaza.rlottie
         static AXrLottieDrawable? fromFile(string path, string? name, int width, int height, string flags) =>
             load(path, () => System.IO.File.ReadAllText(path), name, width, height, flags);
 
-        // A kept parse of the same source is reused; else the source is read and parsed.
+        // A kept parse of the same source is reused; else (and always with no source) it is read and parsed.
         static AXrLottieDrawable? load(string? source, Func<string> read, string? name, int width, int height, string flags)
         {
             lock (models)
             {
-                int kept = models.FindIndex(m => m.Source == source);
+                int kept = source == null ? -1 : models.FindIndex(m => m.Source == source);
                 Model? model = kept < 0 ? null : models[kept].Model;
                 if (kept >= 0)
                     models.RemoveAt(kept);
@@ -136,7 +141,7 @@ namespace com.cysaza.rlottie
         {
             try
             {
-                using var document = JsonDocument.Parse(json);
+                using var document = JsonDocument.Parse(json.TrimStart('\uFEFF'));
                 var root = document.RootElement;
                 return new Model(root.GetProperty("fr").GetDouble(), root.GetProperty("ip").GetDouble(), root.GetProperty("op").GetDouble(),
                     root.GetProperty("w").GetInt32(), root.GetProperty("h").GetInt32());

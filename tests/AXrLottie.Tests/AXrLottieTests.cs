@@ -53,6 +53,7 @@ public class AXrLottieTests
             (Lottie.CreateFromRes(context, 7, "res", 110, 60), "res, width=110, height=60"),
             (Lottie.CreateFromRes(context, 7, "res", 111, 61, true), "res, width=111, height=61, startDecode=true"),
             (Lottie.CreateFromRes(context, 7, "res", 112, 62, true, false), "res, width=112, height=62, cache=true, limitFps=false"),
+            (Lottie.CreateFromInputStream(new MemoryStream([.. System.Text.Encoding.UTF8.GetPreamble(), .. System.Text.Encoding.UTF8.GetBytes(json)]), "bom", 113, 63), "bom, width=113, height=63"),
         };
 
         foreach (var (drawable, expected) in drawn)
@@ -83,6 +84,8 @@ public class AXrLottieTests
         Assert.Contains("fr=30,", Lottie.CreateFromPath(path, 1, 1, false, false)!.ToString());
         folder.Write("anim.json", TempFolder.Animation(60, 60, 10, 10));
         Assert.Contains("fr=30,", Lottie.CreateFromPath(path, 1, 1, false, false)!.ToString());
+        Assert.Contains("fr=30,", Lottie.CreateFromJson(TempFolder.Animation(30, 60, 10, 10), null, 1, 1)!.ToString());
+        Assert.Contains("fr=50,", Lottie.CreateFromJson(TempFolder.Animation(50, 60, 10, 10), null, 1, 1)!.ToString());
 
         Lottie.ConfigureModelCacheSize(0);
         Assert.Contains("fr=60,", Lottie.CreateFromPath(path, 1, 1, false, false)!.ToString());

@@ -50,18 +50,23 @@ public class NetworkTests
         using var folder = new TempFolder();
         Lottie.Init(new Context(folder.Path));
         Lottie.NetworkCacheEnabled = true;
+        using (var notAnAnimation = new LoopbackServer("<html>sign in first</html>"))
+            Assert.Null(Lottie.CreateFromURL(notAnAnimation.Url, 64, 32, false, true));
         string url;
         using (var server = new LoopbackServer(TempFolder.Animation(25, 50, 64, 32)))
         {
             url = server.Url;
             Assert.Equal($"AXrLottieDrawable{{name={url}, width=64, height=32, precache=false, limitFps=true, fr=25, ip=0, op=50, w=64, h=32}}",
                 Lottie.CreateFromURL(url, 64, 32, false, true)?.ToString());
+            Assert.Contains("fr=25,", Lottie.CreateFromURL(url + "?signature=" + new string('0', 300), 64, 32, false, true)?.ToString());
         }
 
-        var cached = Assert.Single(Directory.GetFiles(Path.Combine(folder.Path, "cache")));
-        Assert.EndsWith(".json", cached);
-        Assert.DoesNotContain(".temp", cached);
+        var cached = Directory.GetFiles(Path.Combine(folder.Path, "cache"));
+        Assert.Equal(2, cached.Length);
+        Assert.All(cached, file => Assert.EndsWith(".json", file));
+        Assert.All(cached, file => Assert.DoesNotContain(".temp", file));
         Assert.Contains("fr=25,", Lottie.CreateFromURL(url, 64, 32, false, true)?.ToString());
+        Assert.Null(Lottie.CreateFromURL(url.Replace(".json", "_json"), 64, 32, false, true));
     }
 
     [Fact]
