@@ -72,7 +72,7 @@ namespace Com.Cysaza.Rlottie.Network
             global::System.IntPtr native_url = global::Android.Runtime.JNIEnv.NewString (url);
             global::System.IntPtr native_cacheName = global::Android.Runtime.JNIEnv.NewString (cacheName);
             // A null managed array becomes a null Java array.
-            global:: System.IntPtr native_extensions = global::Android.Runtime.JNIEnv.NewArray<global::Com.Cysaza.Rlottie.Network.FileExtension> (extensions);
+            global::System.IntPtr native_extensions = global::Android.Runtime.JNIEnv.NewArray<global::Com.Cysaza.Rlottie.Network.FileExtension> (extensions);
             try {
                 JniArgumentValue* __args = stackalloc JniArgumentValue [4];
                 // A null context is passed on as a null Java reference rather than failing here;
@@ -161,7 +161,7 @@ namespace Com.Cysaza.Rlottie.Network
         {
             global::System.IntPtr native_url = global::Android.Runtime.JNIEnv.NewString (url);
             global::System.IntPtr native_cacheName = global::Android.Runtime.JNIEnv.NewString (cacheName);
-            global:: System.IntPtr native_extensions = global::Android.Runtime.JNIEnv.NewArray<global::Com.Cysaza.Rlottie.Network.FileExtension> (extensions);
+            global::System.IntPtr native_extensions = global::Android.Runtime.JNIEnv.NewArray<global::Com.Cysaza.Rlottie.Network.FileExtension> (extensions);
             try {
                 JniArgumentValue* __args = stackalloc JniArgumentValue [4];
                 __args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
