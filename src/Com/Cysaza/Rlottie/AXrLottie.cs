@@ -23,7 +23,7 @@ namespace Com.Cysaza.Rlottie {
 		/// The handle is read from the cached peer type each time and stays owned by _members.
 		/// Callers may use it but must not delete it.
 		/// </summary>
-		internal static new global::System.IntPtr class_ref {
+		internal static global::System.IntPtr class_ref {
 			get {
 				return _members.JniPeerType.PeerReference.Handle;
 			}

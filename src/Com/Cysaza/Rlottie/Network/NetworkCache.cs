@@ -14,7 +14,7 @@ namespace Com.Cysaza.Rlottie.Network
         /// <summary>
         /// Handle of the Java class, used by the binding runtime for static member lookups.
         /// </summary>
-        internal static new IntPtr class_ref {
+        internal static IntPtr class_ref {
             get {
                 return _members.JniPeerType.PeerReference.Handle;
             }
