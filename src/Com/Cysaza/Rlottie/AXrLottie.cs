@@ -139,7 +139,7 @@ namespace Com.Cysaza.Rlottie {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [5];
 				// A null context is sent as a null Java reference and is not checked here. Any
 				// failure from it surfaces from the Java side as a thrown exception.
-				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : context.Handle);
 				__args [1] = new JniArgumentValue (native_fileName);
 				__args [2] = new JniArgumentValue (native_name);
 				__args [3] = new JniArgumentValue (width);
@@ -173,7 +173,7 @@ namespace Com.Cysaza.Rlottie {
 			IntPtr native_name = global::Android.Runtime.JNIEnv.NewString (name);
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [6];
-				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : context.Handle);
 				__args [1] = new JniArgumentValue (native_fileName);
 				__args [2] = new JniArgumentValue (native_name);
 				__args [3] = new JniArgumentValue (width);
@@ -200,7 +200,7 @@ namespace Com.Cysaza.Rlottie {
 			IntPtr native_name = global::Android.Runtime.JNIEnv.NewString (name);
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [7];
-				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : context.Handle);
 				__args [1] = new JniArgumentValue (native_fileName);
 				__args [2] = new JniArgumentValue (native_name);
 				__args [3] = new JniArgumentValue (width);
@@ -226,7 +226,7 @@ namespace Com.Cysaza.Rlottie {
 			const string __id = "createFromFile.(Ljava/io/File;IIZZ)Lcom/cysaza/rlottie/AXrLottieDrawable;";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [5];
-				__args [0] = new JniArgumentValue ((file == null) ? IntPtr.Zero : ((global::Java.Lang.Object) file).Handle);
+				__args [0] = new JniArgumentValue ((file == null) ? IntPtr.Zero : file.Handle);
 				__args [1] = new JniArgumentValue (width);
 				__args [2] = new JniArgumentValue (height);
 				__args [3] = new JniArgumentValue (precache);
@@ -393,7 +393,7 @@ namespace Com.Cysaza.Rlottie {
 			IntPtr native_name = global::Android.Runtime.JNIEnv.NewString (name);
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [5];
-				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : context.Handle);
 				__args [1] = new JniArgumentValue (res);
 				__args [2] = new JniArgumentValue (native_name);
 				__args [3] = new JniArgumentValue (width);
@@ -414,7 +414,7 @@ namespace Com.Cysaza.Rlottie {
 			IntPtr native_name = global::Android.Runtime.JNIEnv.NewString (name);
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [6];
-				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : context.Handle);
 				__args [1] = new JniArgumentValue (res);
 				__args [2] = new JniArgumentValue (native_name);
 				__args [3] = new JniArgumentValue (width);
@@ -438,7 +438,7 @@ namespace Com.Cysaza.Rlottie {
 			IntPtr native_name = global::Android.Runtime.JNIEnv.NewString (name);
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [7];
-				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : context.Handle);
 				__args [1] = new JniArgumentValue (res);
 				__args [2] = new JniArgumentValue (native_name);
 				__args [3] = new JniArgumentValue (width);
@@ -465,7 +465,7 @@ namespace Com.Cysaza.Rlottie {
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [6];
 				__args [0] = new JniArgumentValue (native_url);
-				__args [1] = new JniArgumentValue ((fetcher == null) ? IntPtr.Zero : ((global::Java.Lang.Object) fetcher).Handle);
+				__args [1] = new JniArgumentValue ((fetcher == null) ? IntPtr.Zero : fetcher.Handle);
 				__args [2] = new JniArgumentValue (width);
 				__args [3] = new JniArgumentValue (height);
 				__args [4] = new JniArgumentValue (precache);
@@ -510,7 +510,7 @@ namespace Com.Cysaza.Rlottie {
 			const string __id = "init.(Landroid/content/Context;)V";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : context.Handle);
 				_members.StaticMethods.InvokeVoidMethod (__id, __args);
 			} finally {
 				GC.KeepAlive (context);
@@ -526,7 +526,7 @@ namespace Com.Cysaza.Rlottie {
 			const string __id = "loadScreenRefreshRate.(Landroid/content/Context;)V";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : context.Handle);
 				_members.StaticMethods.InvokeVoidMethod (__id, __args);
 			} finally {
 				GC.KeepAlive (context);

@@ -77,7 +77,7 @@ namespace Com.Cysaza.Rlottie.Network
                 JniArgumentValue* __args = stackalloc JniArgumentValue [4];
                 // A null context is passed on as a null Java reference rather than failing here;
                 // whatever Java does with it decides the outcome.
-                __args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+                __args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : context.Handle);
                 __args [1] = new JniArgumentValue (native_url);
                 __args [2] = new JniArgumentValue (native_cacheName);
                 __args [3] = new JniArgumentValue (native_extensions);
@@ -119,7 +119,7 @@ namespace Com.Cysaza.Rlottie.Network
                 JniArgumentValue* __args = stackalloc JniArgumentValue [4];
                 __args [0] = new JniArgumentValue (native_url);
                 __args [1] = new JniArgumentValue (native_cacheName);
-                __args [2] = new JniArgumentValue ((extension == null) ? IntPtr.Zero : ((global::Java.Lang.Object) extension).Handle);
+                __args [2] = new JniArgumentValue ((extension == null) ? IntPtr.Zero : extension.Handle);
                 __args [3] = new JniArgumentValue (isTemp);
                 var __rm = _members.StaticMethods.InvokeObjectMethod ("filenameForUrl.(Ljava/lang/String;Ljava/lang/String;Lcom/cysaza/rlottie/network/FileExtension;Z)Ljava/lang/String;", __args);
                 // The Java string is copied into a managed string and its local reference released
@@ -143,7 +143,7 @@ namespace Com.Cysaza.Rlottie.Network
             global::System.IntPtr native_fileName = global::Android.Runtime.JNIEnv.NewString (fileName);
             try {
                 JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-                __args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+                __args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : context.Handle);
                 __args [1] = new JniArgumentValue (native_fileName);
                 var __rm = _members.StaticMethods.InvokeObjectMethod ("getCachedFile.(Landroid/content/Context;Ljava/lang/String;)Ljava/io/File;", __args);
                 return global::Java.Lang.Object.GetObject<global::Java.IO.File> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
@@ -164,7 +164,7 @@ namespace Com.Cysaza.Rlottie.Network
             global::System.IntPtr native_extensions = global::Android.Runtime.JNIEnv.NewArray<global::Com.Cysaza.Rlottie.Network.FileExtension> (extensions);
             try {
                 JniArgumentValue* __args = stackalloc JniArgumentValue [4];
-                __args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+                __args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : context.Handle);
                 __args [1] = new JniArgumentValue (native_url);
                 __args [2] = new JniArgumentValue (native_cacheName);
                 __args [3] = new JniArgumentValue (native_extensions);
@@ -193,10 +193,10 @@ namespace Com.Cysaza.Rlottie.Network
             global::System.IntPtr native_cacheName = global::Android.Runtime.JNIEnv.NewString (cacheName);
             try {
                 JniArgumentValue* __args = stackalloc JniArgumentValue [4];
-                __args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+                __args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : context.Handle);
                 __args [1] = new JniArgumentValue (native_url);
                 __args [2] = new JniArgumentValue (native_cacheName);
-                __args [3] = new JniArgumentValue ((extension == null) ? IntPtr.Zero : ((global::Java.Lang.Object) extension).Handle);
+                __args [3] = new JniArgumentValue ((extension == null) ? IntPtr.Zero : extension.Handle);
                 var __rm = _members.StaticMethods.InvokeObjectMethod ("renameTempFile.(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;Lcom/cysaza/rlottie/network/FileExtension;)Ljava/io/File;", __args);
                 return global::Java.Lang.Object.GetObject<global::Java.IO.File> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
             } finally {
@@ -217,11 +217,11 @@ namespace Com.Cysaza.Rlottie.Network
             global::System.IntPtr native_stream = global::Android.Runtime.InputStreamAdapter.ToLocalJniHandle (stream);
             try {
                 JniArgumentValue* __args = stackalloc JniArgumentValue [5];
-                __args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+                __args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : context.Handle);
                 __args [1] = new JniArgumentValue (native_url);
                 __args [2] = new JniArgumentValue (native_cacheName);
                 __args [3] = new JniArgumentValue (native_stream);
-                __args [4] = new JniArgumentValue ((extension == null) ? IntPtr.Zero : ((global::Java.Lang.Object) extension).Handle);
+                __args [4] = new JniArgumentValue ((extension == null) ? IntPtr.Zero : extension.Handle);
                 var __rm = _members.StaticMethods.InvokeObjectMethod ("writeTempCacheFile.(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;Ljava/io/InputStream;Lcom/cysaza/rlottie/network/FileExtension;)Ljava/io/File;", __args);
                 return global::Java.Lang.Object.GetObject<global::Java.IO.File> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
             } finally {
